@@ -1,6 +1,8 @@
 using System;
 using System.Data;
 using Microsoft.Office.Interop.Excel;
+using M;
+using k;
 
 namespace ExcelReporting
 {

@@ -16,6 +16,20 @@ namespace App.Forms
 {
     public class OptionsForm : Form
     {
+        public OptionsForm()
+        {
+            this.InitializeComponent();
+            this.Load += new EventHandler(this.OptionsForm_Load);
+        }
+
+        private void OptionsForm_Load(object sender, EventArgs args)
+        {
+            StudentPickerForm pickerForm = (StudentPickerForm)this.Owner;
+            this.intervalTextBox.Text = Convert.ToString(pickerForm.pickIntervalMs);
+            this.colorPickerButton.SelectedColor = pickerForm.GetButtonColor();
+            this.recordsListBox.Items.AddRange(RecordRepository.GetRecordNames().ToArray());
+        }
+
         private void cancelButton_Click(object sender, EventArgs args)
         {
             this.Close();

@@ -1,0 +1,8 @@
+namespace Accounts
+{
+    struct Credential
+    {
+        public string Login;
+        public string Password;
+    }
+}

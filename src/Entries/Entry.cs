@@ -1,0 +1,15 @@
+using S;
+
+namespace Entries
+{
+    /// <summary>
+    /// One named parameter for Database.InsertWithParameters: Data is text for
+    /// ParameterKind.String and a byte array for ParameterKind.Binary.
+    /// </summary>
+    class Entry
+    {
+        public string Title;
+        public ParameterKind Info;
+        public object Data;
+    }
+}

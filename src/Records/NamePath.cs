@@ -1,0 +1,8 @@
+namespace Records
+{
+    struct NamePath
+    {
+        public string Name;
+        public string Path;
+    }
+}

@@ -1,0 +1,11 @@
+namespace S
+{
+    /// <summary>
+    /// How Database.InsertWithParameters passes an Entry's data.
+    /// </summary>
+    enum ParameterKind
+    {
+        String,
+        Binary
+    }
+}

@@ -1,0 +1,246 @@
+// Stand-in for DevComponents DotNetBar, the commercial WinForms control suite, which can't be had
+// here. Each control derives from the plain WinForms control that does its work; the styling
+// members are kept as values, since plain controls draw in their own style.
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace DevComponents.DotNetBar
+{
+    public enum eCornerType { Square, Rounded }
+
+    public enum eButtonColor { OrangeWithBackground }
+
+    public enum eDotNetBarStyle { Office2007, VS2005, Metro }
+
+    public enum eColorSchemePart { PanelBackground, PanelBackground2, PanelBorder, PanelText, ItemText }
+
+    public enum eStyleBorderType { Solid }
+
+    public enum eStyleTextAlignment { Near, Center }
+
+    public class ElementStyle
+    {
+        public string Class { get; set; }
+        public eCornerType CornerType { get; set; }
+        public int CornerDiameter { get; set; }
+        public eColorSchemePart BackColorSchemePart { get; set; }
+        public eColorSchemePart BackColor2SchemePart { get; set; }
+        public int BackColorGradientAngle { get; set; }
+        public eColorSchemePart BorderColorSchemePart { get; set; }
+        public eColorSchemePart TextColorSchemePart { get; set; }
+        public eStyleBorderType BorderTop { get; set; }
+        public eStyleBorderType BorderBottom { get; set; }
+        public eStyleBorderType BorderLeft { get; set; }
+        public eStyleBorderType BorderRight { get; set; }
+        public int BorderTopWidth { get; set; }
+        public int BorderBottomWidth { get; set; }
+        public int BorderLeftWidth { get; set; }
+        public int BorderRightWidth { get; set; }
+        public eStyleTextAlignment TextAlignment { get; set; }
+        public eStyleTextAlignment TextLineAlignment { get; set; }
+    }
+
+    public class ButtonX : Button
+    {
+        public eButtonColor ColorTable { get; set; }
+        public eDotNetBarStyle Style { get; set; }
+    }
+
+    /// <summary>
+    /// A button that lets the user pick a colour and shows it in SelectedColorImageRectangle.
+    /// </summary>
+    public class ColorPickerButton : ButtonX
+    {
+        private Color selectedColor;
+
+        public Rectangle SelectedColorImageRectangle { get; set; }
+
+        public Color SelectedColor
+        {
+            get { return selectedColor; }
+            set { selectedColor = value; Invalidate(); }
+        }
+
+        protected override void OnClick(EventArgs e)
+        {
+            using (ColorDialog dialog = new ColorDialog())
+            {
+                dialog.Color = selectedColor;
+                if (dialog.ShowDialog(this) == DialogResult.OK)
+                {
+                    SelectedColor = dialog.Color;
+                }
+            }
+            base.OnClick(e);
+        }
+
+        protected override void OnPaint(PaintEventArgs pe)
+        {
+            base.OnPaint(pe);
+            using (SolidBrush brush = new SolidBrush(selectedColor))
+            {
+                pe.Graphics.FillRectangle(brush, SelectedColorImageRectangle);
+            }
+        }
+    }
+
+    public class BaseItem : Component
+    {
+        private readonly List<BaseItem> subItems = new List<BaseItem>();
+
+        public string Name { get; set; }
+        public string Text { get; set; }
+        public bool GlobalItem { get; set; }
+
+        public List<BaseItem> SubItems
+        {
+            get { return subItems; }
+        }
+    }
+
+    public class ControlBox : BaseItem
+    {
+        private readonly BaseItem closeBox = new BaseItem();
+        private readonly BaseItem menuBox = new BaseItem();
+
+        public BaseItem CloseBox
+        {
+            get { return closeBox; }
+        }
+
+        public BaseItem MenuBox
+        {
+            get { return menuBox; }
+        }
+    }
+
+    /// <summary>
+    /// A tab whose AttachedControl is the SuperTabControlPanel shown while it is selected.
+    /// </summary>
+    public class SuperTabItem : BaseItem
+    {
+        public Control AttachedControl { get; set; }
+    }
+
+    public class SuperTabControlPanel : TabPage
+    {
+        public SuperTabItem TabItem { get; set; }
+    }
+
+    /// <summary>
+    /// A TabControl whose tabs come from Tabs: EndInit puts each tab's panel in the order of Tabs,
+    /// gives it the tab's text, and selects SelectedTabIndex.
+    /// </summary>
+    public class SuperTabControl : TabControl, ISupportInitialize
+    {
+        private readonly List<BaseItem> tabs = new List<BaseItem>();
+        private readonly ControlBox controlBox = new ControlBox();
+        private int selectedTabIndex;
+
+        public List<BaseItem> Tabs
+        {
+            get { return tabs; }
+        }
+
+        public ControlBox ControlBox
+        {
+            get { return controlBox; }
+        }
+
+        public bool ReorderTabsEnabled { get; set; }
+        public Font SelectedTabFont { get; set; }
+
+        public Font TabFont
+        {
+            get { return Font; }
+            set { Font = value; }
+        }
+
+        public int SelectedTabIndex
+        {
+            get { return TabPages.Count > 0 ? SelectedIndex : selectedTabIndex; }
+            set { selectedTabIndex = value; if (TabPages.Count > value) SelectedIndex = value; }
+        }
+
+        public void BeginInit()
+        {
+        }
+
+        public void EndInit()
+        {
+            for (int i = 0; i < tabs.Count; i++)
+            {
+                SuperTabItem item = (SuperTabItem)tabs[i];
+                TabPage page = (TabPage)item.AttachedControl;
+                page.Text = item.Text;
+                TabPages.Remove(page);
+                TabPages.Insert(i, page);
+            }
+            SelectedTabIndex = selectedTabIndex;
+        }
+    }
+}
+
+namespace DevComponents.DotNetBar.Controls
+{
+    public class LabelX : Label
+    {
+        private readonly ElementStyle backgroundStyle = new ElementStyle();
+
+        public ElementStyle BackgroundStyle
+        {
+            get { return backgroundStyle; }
+        }
+    }
+
+    public class TextBoxX : TextBox
+    {
+        private readonly ElementStyle border = new ElementStyle();
+
+        public ElementStyle Border
+        {
+            get { return border; }
+        }
+    }
+
+    public class ProgressBarX : ProgressBar
+    {
+        private readonly ElementStyle backgroundStyle = new ElementStyle();
+
+        public ElementStyle BackgroundStyle
+        {
+            get { return backgroundStyle; }
+        }
+    }
+
+    /// <summary>
+    /// A panel with a caption (Text), drawn as a GroupBox.
+    /// </summary>
+    public class GroupPanel : GroupBox
+    {
+        private readonly ElementStyle style = new ElementStyle();
+        private readonly ElementStyle styleMouseDown = new ElementStyle();
+        private readonly ElementStyle styleMouseOver = new ElementStyle();
+
+        public Color CanvasColor { get; set; }
+        public eDotNetBarStyle ColorSchemeStyle { get; set; }
+
+        public ElementStyle Style
+        {
+            get { return style; }
+        }
+
+        public ElementStyle StyleMouseDown
+        {
+            get { return styleMouseDown; }
+        }
+
+        public ElementStyle StyleMouseOver
+        {
+            get { return styleMouseOver; }
+        }
+    }
+}
