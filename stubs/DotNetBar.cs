@@ -140,6 +140,15 @@ namespace DevComponents.DotNetBar
         private readonly ControlBox controlBox = new ControlBox();
         private int selectedTabIndex;
 
+        /// <summary>
+        /// Tabs keep a fixed size, so that each can be seen and clicked whatever its text.
+        /// </summary>
+        public SuperTabControl()
+        {
+            SizeMode = TabSizeMode.Fixed;
+            ItemSize = new Size(80, 22);
+        }
+
         public List<BaseItem> Tabs
         {
             get { return tabs; }
