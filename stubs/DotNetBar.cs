@@ -89,32 +89,17 @@ namespace DevComponents.DotNetBar
 
     public class BaseItem : Component
     {
-        private readonly List<BaseItem> subItems = new List<BaseItem>();
-
         public string Name { get; set; }
         public string Text { get; set; }
         public bool GlobalItem { get; set; }
 
-        public List<BaseItem> SubItems
-        {
-            get { return subItems; }
-        }
+        public List<BaseItem> SubItems { get; } = new List<BaseItem>();
     }
 
     public class ControlBox : BaseItem
     {
-        private readonly BaseItem closeBox = new BaseItem();
-        private readonly BaseItem menuBox = new BaseItem();
-
-        public BaseItem CloseBox
-        {
-            get { return closeBox; }
-        }
-
-        public BaseItem MenuBox
-        {
-            get { return menuBox; }
-        }
+        public BaseItem CloseBox { get; } = new BaseItem();
+        public BaseItem MenuBox { get; } = new BaseItem();
     }
 
     /// <summary>
@@ -136,8 +121,6 @@ namespace DevComponents.DotNetBar
     /// </summary>
     public class SuperTabControl : TabControl, ISupportInitialize
     {
-        private readonly List<BaseItem> tabs = new List<BaseItem>();
-        private readonly ControlBox controlBox = new ControlBox();
         private int selectedTabIndex;
 
         /// <summary>
@@ -149,15 +132,8 @@ namespace DevComponents.DotNetBar
             ItemSize = new Size(80, 22);
         }
 
-        public List<BaseItem> Tabs
-        {
-            get { return tabs; }
-        }
-
-        public ControlBox ControlBox
-        {
-            get { return controlBox; }
-        }
+        public List<BaseItem> Tabs { get; } = new List<BaseItem>();
+        public ControlBox ControlBox { get; } = new ControlBox();
 
         public bool ReorderTabsEnabled { get; set; }
         public Font SelectedTabFont { get; set; }
@@ -197,32 +173,17 @@ namespace DevComponents.DotNetBar.Controls
 {
     public class LabelX : Label
     {
-        private readonly ElementStyle backgroundStyle = new ElementStyle();
-
-        public ElementStyle BackgroundStyle
-        {
-            get { return backgroundStyle; }
-        }
+        public ElementStyle BackgroundStyle { get; } = new ElementStyle();
     }
 
     public class TextBoxX : TextBox
     {
-        private readonly ElementStyle border = new ElementStyle();
-
-        public ElementStyle Border
-        {
-            get { return border; }
-        }
+        public ElementStyle Border { get; } = new ElementStyle();
     }
 
     public class ProgressBarX : ProgressBar
     {
-        private readonly ElementStyle backgroundStyle = new ElementStyle();
-
-        public ElementStyle BackgroundStyle
-        {
-            get { return backgroundStyle; }
-        }
+        public ElementStyle BackgroundStyle { get; } = new ElementStyle();
     }
 
     /// <summary>
@@ -230,26 +191,11 @@ namespace DevComponents.DotNetBar.Controls
     /// </summary>
     public class GroupPanel : GroupBox
     {
-        private readonly ElementStyle style = new ElementStyle();
-        private readonly ElementStyle styleMouseDown = new ElementStyle();
-        private readonly ElementStyle styleMouseOver = new ElementStyle();
-
         public Color CanvasColor { get; set; }
         public eDotNetBarStyle ColorSchemeStyle { get; set; }
 
-        public ElementStyle Style
-        {
-            get { return style; }
-        }
-
-        public ElementStyle StyleMouseDown
-        {
-            get { return styleMouseDown; }
-        }
-
-        public ElementStyle StyleMouseOver
-        {
-            get { return styleMouseOver; }
-        }
+        public ElementStyle Style { get; } = new ElementStyle();
+        public ElementStyle StyleMouseDown { get; } = new ElementStyle();
+        public ElementStyle StyleMouseOver { get; } = new ElementStyle();
     }
 }

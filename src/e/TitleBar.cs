@@ -13,25 +13,25 @@ namespace e
     public class TitleBar : Panel
     {
         private string title;
-        private Button optionsButton;
-        private Button closeButton;
 
         public TitleBar()
         {
-            optionsButton = new Button();
-            optionsButton.Anchor = AnchorStyles.Top | AnchorStyles.Right;
-            optionsButton.Location = new Point(Width - 84, 4);
-            optionsButton.Size = new Size(50, 23);
-            optionsButton.Text = "选项";
-            optionsButton.Click += new EventHandler(optionsButton_Click);
-            closeButton = new Button();
-            closeButton.Anchor = AnchorStyles.Top | AnchorStyles.Right;
-            closeButton.Location = new Point(Width - 30, 4);
-            closeButton.Size = new Size(26, 23);
-            closeButton.Text = "×";
-            closeButton.Click += new EventHandler(closeButton_Click);
-            Controls.Add(optionsButton);
-            Controls.Add(closeButton);
+            AddButton("选项", 84, 50, new EventHandler(optionsButton_Click));
+            AddButton("×", 30, 26, new EventHandler(closeButton_Click));
+        }
+
+        /// <summary>
+        /// Adds a button at the top right, its left edge this far from the bar's right edge.
+        /// </summary>
+        private void AddButton(string text, int fromRight, int width, EventHandler click)
+        {
+            Button button = new Button();
+            button.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+            button.Location = new Point(Width - fromRight, 4);
+            button.Size = new Size(width, 23);
+            button.Text = text;
+            button.Click += click;
+            Controls.Add(button);
         }
 
         public string Title
