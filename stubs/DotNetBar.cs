@@ -156,9 +156,9 @@ namespace DevComponents.DotNetBar
 
         public void EndInit()
         {
-            for (int i = 0; i < tabs.Count; i++)
+            for (int i = 0; i < Tabs.Count; i++)
             {
-                SuperTabItem item = (SuperTabItem)tabs[i];
+                SuperTabItem item = (SuperTabItem)Tabs[i];
                 TabPage page = (TabPage)item.AttachedControl;
                 page.Text = item.Text;
                 TabPages.Remove(page);
