@@ -7,7 +7,8 @@ namespace I
 {
     /// <summary>
     /// DES encryption of licence text, written as Base64. The 8-character EncryptKey is both the
-    /// key and the initial vector; LicenseManager sets it before use.
+    /// key and the initial vector; it holds no key until LicenseManager sets one, and until then
+    /// both methods throw.
     /// </summary>
     class CryptoHelper
     {
