@@ -121,8 +121,6 @@ namespace DevComponents.DotNetBar
     /// </summary>
     public class SuperTabControl : TabControl, ISupportInitialize
     {
-        private int selectedTabIndex;
-
         /// <summary>
         /// Tabs keep a fixed size, so that each can be seen and clicked whatever its text.
         /// </summary>
@@ -144,11 +142,7 @@ namespace DevComponents.DotNetBar
             set { Font = value; }
         }
 
-        public int SelectedTabIndex
-        {
-            get { return TabPages.Count > 0 ? SelectedIndex : selectedTabIndex; }
-            set { selectedTabIndex = value; if (TabPages.Count > value) SelectedIndex = value; }
-        }
+        public int SelectedTabIndex { get; set; }
 
         public void BeginInit()
         {
@@ -164,7 +158,7 @@ namespace DevComponents.DotNetBar
                 TabPages.Remove(page);
                 TabPages.Insert(i, page);
             }
-            SelectedTabIndex = selectedTabIndex;
+            SelectedIndex = SelectedTabIndex;
         }
     }
 }

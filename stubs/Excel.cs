@@ -374,7 +374,6 @@ namespace Microsoft.Office.Interop.Excel
 
         public object MergeCells
         {
-            get { return Sheet.Cell(FirstRow, FirstColumn).IsMerged(); }
             set
             {
                 if ((bool)value)
