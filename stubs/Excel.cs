@@ -513,61 +513,52 @@ namespace Microsoft.Office.Interop.Excel
         {
             int rows = cells.RowCount();
             int columns = cells.ColumnCount();
+            IXLBorder border;
             switch (index)
             {
                 case XlBordersIndex.xlEdgeTop:
-                    Top(cells.FirstRow().Style.Border, line, color);
+                    border = cells.FirstRow().Style.Border;
+                    Set(line, color, v => border.TopBorder = v, c => border.TopBorderColor = c);
                     break;
                 case XlBordersIndex.xlEdgeBottom:
-                    Bottom(cells.LastRow().Style.Border, line, color);
+                    border = cells.LastRow().Style.Border;
+                    Set(line, color, v => border.BottomBorder = v, c => border.BottomBorderColor = c);
                     break;
                 case XlBordersIndex.xlEdgeLeft:
-                    Left(cells.FirstColumn().Style.Border, line, color);
+                    border = cells.FirstColumn().Style.Border;
+                    Set(line, color, v => border.LeftBorder = v, c => border.LeftBorderColor = c);
                     break;
                 case XlBordersIndex.xlEdgeRight:
-                    Right(cells.LastColumn().Style.Border, line, color);
+                    border = cells.LastColumn().Style.Border;
+                    Set(line, color, v => border.RightBorder = v, c => border.RightBorderColor = c);
                     break;
                 case XlBordersIndex.xlInsideHorizontal:
-                    if (rows > 1) Bottom(cells.Rows(1, rows - 1).Style.Border, line, color);
+                    if (rows < 2) break;
+                    border = cells.Rows(1, rows - 1).Style.Border;
+                    Set(line, color, v => border.BottomBorder = v, c => border.BottomBorderColor = c);
                     break;
                 case XlBordersIndex.xlInsideVertical:
-                    if (columns > 1) Right(cells.Columns(1, columns - 1).Style.Border, line, color);
+                    if (columns < 2) break;
+                    border = cells.Columns(1, columns - 1).Style.Border;
+                    Set(line, color, v => border.RightBorder = v, c => border.RightBorderColor = c);
                     break;
                 default:
-                    IXLBorder border = cells.Style.Border;
-                    if (line.HasValue)
+                    border = cells.Style.Border;
+                    bool down = index == XlBordersIndex.xlDiagonalDown;
+                    Set(line, color, v =>
                     {
-                        border.DiagonalBorder = line.Value;
-                        if (index == XlBordersIndex.xlDiagonalDown) border.DiagonalDown = line.Value != XLBorderStyleValues.None;
-                        else border.DiagonalUp = line.Value != XLBorderStyleValues.None;
-                    }
-                    if (color != null) border.DiagonalBorderColor = color;
+                        border.DiagonalBorder = v;
+                        if (down) border.DiagonalDown = v != XLBorderStyleValues.None;
+                        else border.DiagonalUp = v != XLBorderStyleValues.None;
+                    }, c => border.DiagonalBorderColor = c);
                     break;
             }
         }
 
-        private static void Top(IXLBorder border, XLBorderStyleValues? line, XLColor color)
+        private static void Set(XLBorderStyleValues? line, XLColor color, Action<XLBorderStyleValues> setLine, Action<XLColor> setColor)
         {
-            if (line.HasValue) border.TopBorder = line.Value;
-            if (color != null) border.TopBorderColor = color;
-        }
-
-        private static void Bottom(IXLBorder border, XLBorderStyleValues? line, XLColor color)
-        {
-            if (line.HasValue) border.BottomBorder = line.Value;
-            if (color != null) border.BottomBorderColor = color;
-        }
-
-        private static void Left(IXLBorder border, XLBorderStyleValues? line, XLColor color)
-        {
-            if (line.HasValue) border.LeftBorder = line.Value;
-            if (color != null) border.LeftBorderColor = color;
-        }
-
-        private static void Right(IXLBorder border, XLBorderStyleValues? line, XLColor color)
-        {
-            if (line.HasValue) border.RightBorder = line.Value;
-            if (color != null) border.RightBorderColor = color;
+            if (line.HasValue) setLine(line.Value);
+            if (color != null) setColor(color);
         }
     }
 
