@@ -227,7 +227,7 @@ namespace DataAccess
             }
             finally
             {
-                connection.Close();
+                CloseConnection();
             }
         }
 

@@ -7,12 +7,14 @@ namespace e
 {
     /// <summary>
     /// The borderless main window's title bar. It lies behind the window's controls and fills the
-    /// window, draws the title at its top left, and holds the window's options and close buttons
-    /// at its top right.
+    /// window, draws the title at its top left, moves the window when dragged, and holds the
+    /// window's options and close buttons at its top right.
     /// </summary>
     public class TitleBar : Panel
     {
         private string title;
+        private Point pressedAt;
+        private Point formAtPress;
 
         public TitleBar()
         {
@@ -52,6 +54,25 @@ namespace e
             {
                 pe.Graphics.DrawString(title, titleFont, brush, 8, 8);
             }
+        }
+
+        protected override void OnMouseDown(MouseEventArgs me)
+        {
+            base.OnMouseDown(me);
+            pressedAt = PointToScreen(me.Location);
+            formAtPress = FindForm().Location;
+        }
+
+        /// <summary>
+        /// Moves the window with a left-button drag, as a caption would. It follows the pointer's
+        /// present screen position, as a move's own position may predate the window's last move.
+        /// </summary>
+        protected override void OnMouseMove(MouseEventArgs me)
+        {
+            base.OnMouseMove(me);
+            if (me.Button == MouseButtons.Left)
+                FindForm().Location = formAtPress
+                    + new Size(MousePosition.X - pressedAt.X, MousePosition.Y - pressedAt.Y);
         }
 
         private void optionsButton_Click(object sender, EventArgs args)

@@ -71,6 +71,29 @@ namespace randomStudent.Tests
         }
 
         [Fact]
+        public void DraggingTheTitleBarMovesTheWindow()
+        {
+            using (StudentPickerForm form = new StudentPickerForm())
+            {
+                form.Show();
+                Point start = form.Location;
+                e.TitleBar titleBar = form.Controls.OfType<e.TitleBar>().Single();
+
+                Private.Call(titleBar, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 40, 10, 0));
+                Cursor.Position = new Point(start.X + 140, start.Y + 70);
+                Private.Call(titleBar, "OnMouseMove", new MouseEventArgs(MouseButtons.Left, 0, 140, 70, 0));
+
+                Assert.Equal(new Point(start.X + 100, start.Y + 60), form.Location);
+            }
+        }
+
+        [Fact]
+        public void ResettingTheDataWithNoDatabaseReturns()
+        {
+            Attendance.ClassData.ResetState();
+        }
+
+        [Fact]
         public void OptionsShowTheMainWindowsValuesAndOkAppliesThem()
         {
             using (StudentPickerForm main = new StudentPickerForm())
