@@ -244,7 +244,7 @@ namespace DataAccess
             {
                 if (connection == null) OpenConnection();
                 connection.Open();
-                OleDbDataAdapter da = new OleDbDataAdapter(sql, ConnectionString);
+                OleDbDataAdapter da = new OleDbDataAdapter(sql, connection);
                 DataSet datas = new DataSet();
                 da.Fill(datas, dataTable);
 

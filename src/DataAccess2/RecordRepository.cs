@@ -39,13 +39,13 @@ namespace DataAccess2
             return arrayRsult;
         }
 
-        public static void AddRecord(string newValue)
+        public static void RemoveRecord(string newValue)
         {
             DataAccess.Database.ExecuteCommand(strName, jx.StringTable.gt(13986) + newValue + jx.StringTable.gt(14014));
 
         }
 
-        public static void RemoveRecord(string newValue)
+        public static void AddRecord(string newValue)
         {
             try
             {

@@ -325,14 +325,13 @@ namespace ExcelReporting
         {
             this.excelApp = new ApplicationClass();
             this.workbook = this.excelApp.Workbooks.Add(templatePath);
-            // Remembering the template path lets SaveWorkbook pass its empty-path check after
-            // creating from a template.
+            // Remembering the template path lets SaveWorkbook save back to the template.
             this.filePath = templatePath;
         }
 
         /// <summary>
-        /// Returns false when no path was supplied, or when Save throws; the exception itself is
-        /// discarded.
+        /// Saves to the path given to the constructor or to CreateWorkbookFrom. Returns false when
+        /// no path was supplied, or when saving throws; the exception itself is discarded.
         /// </summary>
         public bool SaveWorkbook()
         {
@@ -343,7 +342,7 @@ namespace ExcelReporting
             bool flag;
             try
             {
-                this.workbook.Save();
+                this.workbook.SaveAs(this.filePath, System.Type.Missing, System.Type.Missing, System.Type.Missing, System.Type.Missing, System.Type.Missing, XlSaveAsAccessMode.xlExclusive, System.Type.Missing, System.Type.Missing, System.Type.Missing, System.Type.Missing, System.Type.Missing);
                 flag = true;
             }
             catch (Exception)

@@ -42,22 +42,17 @@ namespace HardwareInfo
         private static Profiles.Person mac; 
         private static Accounts.Credential disk; 
         private static Records.NamePath moth; 
-        private static Hashtable ht = null; 
         
-        static SystemInfo()
-        {
-            // Created once for the type and reused by every GetClassProperties call.
-            ht = new Hashtable();
-        }
         #region 获取计算机工作信息 
         /// <summary>
-        /// Adds every property of every instance of the named WMI class to the shared table. A
-        /// property whose value is null throws on ToString() and is skipped. A repeated name makes
-        /// Hashtable.Add throw, so the first value stored is the one kept, across instances and
-        /// across calls.
+        /// Adds every property of every instance of the named WMI class to a new table for this
+        /// call. A property whose value is null throws on ToString() and is skipped. A repeated
+        /// name makes Hashtable.Add throw, so the first value stored is the one kept, across
+        /// instances.
         /// </summary>
         internal static Hashtable GetClassProperties(t.H item) 
         { 
+            Hashtable ht = new Hashtable();
             ManagementClass wmi = new ManagementClass(item.ToString());
             foreach (ManagementObject mo in wmi.GetInstances()) 
             { 

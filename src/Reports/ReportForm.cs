@@ -263,7 +263,7 @@ namespace Reports
                 pbExcleTs.Value = 0;                       //初始化数据导出进度值
                 iCount = 0;                                //重置导出计数
                 // FileMode.Create replaces any existing file. The stream and writer stay open
-                // across ticks until the last row.
+                // across ticks until the last row, or until the form is disposed.
                 if (type == jx.StringTable.gt(6034))                //dgvResult导出选择为Xml
                 {
                     fs = new FileStream(file, FileMode.Create);
@@ -348,6 +348,7 @@ namespace Reports
                     excel.SetDefaultBorders(1, 1, dgvResult.Rows.Count + 4, 4);    //设置边框
                     excel.SaveWorkbookAs(file);                                      //保存指定目录        
                     excel.CloseWorkbook();                                            //关闭Excel对象连接
+                    excel = null;
                 }
                 // Clearing type ends this export, and a new export needs the save dialog again.
                 type = "";      //还原导出选择项
@@ -365,6 +366,9 @@ namespace Reports
             {
                 components.Dispose();
             }
+            // An export that did not reach its last row still holds its file or workbook.
+            if (flag && sw != null) sw.Close();
+            if (flag && excel != null) excel.CloseWorkbookSaving(false);
             base.Dispose(flag);
         }
         #endregion

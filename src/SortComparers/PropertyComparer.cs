@@ -30,15 +30,15 @@ namespace SortComparers
             {
                 compareValue = ((IComparable)x1).CompareTo(y1);
             }
-            else if (x1.Equals(y1))
+            else if (object.Equals(x1, y1))
             {
                 compareValue = 0;
             }
             else
             {
                 // Values that cannot be compared and are not equal are ordered by their ToString
-                // text.
-                compareValue = x1.ToString().CompareTo(y1.ToString());
+                // text; a null value counts as empty text.
+                compareValue = Convert.ToString(x1).CompareTo(Convert.ToString(y1));
             }
             //根据relust的值是否>= 0判断是确定升序显示还是降序显示
             if (this.direction == ListSortDirection.Ascending)        //升序显示

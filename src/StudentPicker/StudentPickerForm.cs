@@ -310,6 +310,12 @@ namespace StudentPicker
             //开启自动检索 
             if (_auto.Text == "开始自动抽选")
             {
+                // Question mode and auto mode must not run together.
+                if (viewMode == PickState.Question)
+                {
+                    MessageBox.Show(mess.Number262);
+                    return;
+                }
                 // The first tick comes after 100 ms, after which the timer switches to
                 // pickIntervalMs; that value must be at least 1, because Timer.Interval rejects
                 // smaller values.
@@ -332,8 +338,11 @@ namespace StudentPicker
             // it stopped; it resets only after the last student.
             if (runTimes < _list.Items.Count)
             {
+                // A changed selection is read aloud by _list_SelectedIndexChanged; an unchanged
+                // one raises no event, so it is read here.
+                int selected = _list.SelectedIndex;
                 setNameAndPic(runTimes++);
-                speak();
+                if (_list.SelectedIndex == selected) speak();
                 if (timer1.Interval != pickIntervalMs) timer1.Interval = pickIntervalMs;
             }
             else

@@ -120,6 +120,23 @@ namespace randomStudent.Tests
             File.Delete(file);
         }
 
+        [Fact]
+        public void SaveWorkbookWritesToThePathGivenAtTheStart()
+        {
+            string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".xlsx");
+            ExcelWorkbookWriter excel = new ExcelWorkbookWriter(file);
+            excel.CreateWorkbook();
+            excel.WriteCell("1班", 1, 1);
+            Assert.True(excel.SaveWorkbook());
+            excel.CloseWorkbook();
+
+            using (XLWorkbook book = new XLWorkbook(file))
+            {
+                Assert.Equal("1班", book.Worksheet(1).Cell(1, 1).GetString());
+            }
+            File.Delete(file);
+        }
+
         class Tag
         {
             public readonly string Text;
@@ -162,6 +179,8 @@ namespace randomStudent.Tests
             Assert.Equal(0, ascending.Compare(a, new Tagged { Label = new Tag("a") }));
             Assert.True(ascending.Compare(a, b) < 0);
             Assert.True(descending.Compare(a, b) > 0);
+            Assert.True(ascending.Compare(new Tagged(), a) < 0);
+            Assert.Equal(0, ascending.Compare(new Tagged(), new Tagged()));
         }
     }
 }

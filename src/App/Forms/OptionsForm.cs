@@ -74,7 +74,7 @@ namespace App.Forms
         {
             if (MessageBox.Show(StringTable.gt(2562), StringTable.gt(2580), MessageBoxButtons.OKCancel) == DialogResult.OK)
             {
-                RecordRepository.AddRecord(this.recordTextBox.Text.Trim());
+                RecordRepository.RemoveRecord(this.recordTextBox.Text.Trim());
                 int i = 0;
                 // The index advances only when nothing was removed, because RemoveAt shifts the
                 // next item into slot i.
@@ -98,7 +98,7 @@ namespace App.Forms
             // Blank or whitespace-only text is ignored.
             if (this.recordTextBox.Text.Trim().Length > 0)
             {
-                RecordRepository.RemoveRecord(this.recordTextBox.Text.Trim());
+                RecordRepository.AddRecord(this.recordTextBox.Text.Trim());
                 this.recordsListBox.Items.Add(this.recordTextBox.Text.Trim());
             }
         }
@@ -150,9 +150,13 @@ namespace App.Forms
                 {
                     '\u0009'
                 });
-                // Each record line needs at least four tab-separated fields.
-                ClassData.LogOperation(parts[0], parts[1], parts[2], parts[3]);
-                this.importProgressBar.Value = this.importProgressBar.Value + 1;
+                // Each record line needs at least four tab-separated fields; a shorter one is
+                // skipped.
+                if (parts.Length >= 4)
+                {
+                    ClassData.LogOperation(parts[0], parts[1], parts[2], parts[3]);
+                    this.importProgressBar.Value = this.importProgressBar.Value + 1;
+                }
             }
             else
             {
@@ -171,6 +175,11 @@ namespace App.Forms
             if (disposing && this.components != null)
             {
                 this.components.Dispose();
+            }
+            // An import that did not reach the end of its file still holds it open.
+            if (disposing && this.importReader != null)
+            {
+                this.importReader.Close();
             }
             base.Dispose(disposing);
         }
