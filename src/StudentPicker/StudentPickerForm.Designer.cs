@@ -54,7 +54,7 @@ namespace StudentPicker
             this._elapsed = new System.Windows.Forms.Label();
             this.panelName = new System.Windows.Forms.Panel();
             this.nameLabel = new System.Windows.Forms.Label();
-            this.titleBar = new e.TitleBar();
+            this.titleBar = new TitleBar();
             this.flashTimer = new System.Windows.Forms.Timer(this.components);
             ((System.ComponentModel.ISupportInitialize)(this._photo)).BeginInit();
             this.panelName.SuspendLayout();
@@ -511,7 +511,7 @@ namespace StudentPicker
 
         #endregion
 
-        private e.TitleBar titleBar;
+        private TitleBar titleBar;
         private System.Windows.Forms.Timer timer1;
         private System.Windows.Forms.Button _ok;
         private System.Windows.Forms.Button _questions;

@@ -24,7 +24,7 @@ namespace randomStudent.Tests
 
                 Assert.True(form.Visible);
                 Assert.Equal(FormBorderStyle.None, form.FormBorderStyle);
-                e.TitleBar titleBar = form.Controls.OfType<e.TitleBar>().Single();
+                TitleBar titleBar = form.Controls.OfType<TitleBar>().Single();
                 Assert.Equal("金迪点名册", titleBar.Title);
                 Assert.Equal(form.ClientSize, titleBar.Size);
             }
@@ -63,7 +63,7 @@ namespace randomStudent.Tests
         {
             StudentPickerForm form = new StudentPickerForm();
             form.Show();
-            e.TitleBar titleBar = form.Controls.OfType<e.TitleBar>().Single();
+            TitleBar titleBar = form.Controls.OfType<TitleBar>().Single();
 
             titleBar.Controls.OfType<Button>().Single(b => b.Text == "×").PerformClick();
 
@@ -77,7 +77,7 @@ namespace randomStudent.Tests
             {
                 form.Show();
                 Point start = form.Location;
-                e.TitleBar titleBar = form.Controls.OfType<e.TitleBar>().Single();
+                TitleBar titleBar = form.Controls.OfType<TitleBar>().Single();
 
                 Private.Call(titleBar, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 40, 10, 0));
                 Cursor.Position = new Point(start.X + 140, start.Y + 70);

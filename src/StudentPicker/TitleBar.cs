@@ -3,7 +3,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using App.Forms;
 
-namespace e
+namespace StudentPicker
 {
     /// <summary>
     /// The borderless main window's title bar. It lies behind the window's controls and fills the
