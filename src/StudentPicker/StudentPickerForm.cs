@@ -6,7 +6,6 @@ using System.Runtime.InteropServices;
 using System.IO;
 using System.Text;
 using SpeechLib;
-using d;
 using Splash;
 using ReasonPicker;
 using Activation;
@@ -101,16 +100,16 @@ namespace StudentPicker
             {
                 if (LicenseManager.OutDate)
                 {
-                    MessageBox.Show(mess.Number123);
+                    MessageBox.Show(Messages.QuestionTrialOver);
                     return;
                 }
-                else MessageBox.Show(mess.Number201);
+                else MessageBox.Show(Messages.NotRegistered);
             }
 
             // Question mode and auto mode must not run together.
             if (viewMode == PickState.Auto)
             {
-                MessageBox.Show(mess.Number261);
+                MessageBox.Show(Messages.AutoPickingRunning);
                 return;
             }
             viewMode = PickState.Question;
@@ -176,7 +175,7 @@ namespace StudentPicker
         {
             if (!LicenseManager.GetRegistrationStatus() && LicenseManager.OutDate)
             {
-                MessageBox.Show(mess.Number295);
+                MessageBox.Show(Messages.TrialOver);
                 return;
             }
 
@@ -242,7 +241,7 @@ namespace StudentPicker
         {
             if (!LicenseManager.GetRegistrationStatus())
             {
-                MessageBox.Show(mess.Number313);
+                MessageBox.Show(Messages.ReportNeedsRegistration);
                 return;
             }
             ReportForm d = ReportForm.GetInstance();
@@ -256,7 +255,7 @@ namespace StudentPicker
         {
             if (!LicenseManager.GetRegistrationStatus() && LicenseManager.OutDate)
             {
-                MessageBox.Show(mess.Number339);
+                MessageBox.Show(Messages.RecordingTrialOver);
                 return;
             }
 
@@ -302,10 +301,10 @@ namespace StudentPicker
             {
                 if (LicenseManager.OutDate)
                 {
-                    MessageBox.Show(mess.Number381);
+                    MessageBox.Show(Messages.AutoPickingTrialOver);
                     return;
                 }
-                else MessageBox.Show(mess.Number201);
+                else MessageBox.Show(Messages.NotRegistered);
             }
             //开启自动检索 
             if (_auto.Text == "开始自动抽选")
@@ -313,7 +312,7 @@ namespace StudentPicker
                 // Question mode and auto mode must not run together.
                 if (viewMode == PickState.Question)
                 {
-                    MessageBox.Show(mess.Number262);
+                    MessageBox.Show(Messages.QuestionRunning);
                     return;
                 }
                 // The first tick comes after 100 ms, after which the timer switches to
