@@ -77,7 +77,7 @@ namespace Attendance {
                     // Column order is taken as 0 serial number, 1 log time, 2 class, 3 student, 4
                     // flag. A row that fails to parse ends the loop, and the records read before
                     // it are still returned.
-                    var record = new Attendance2.AttendanceRecord();
+                    var record = new AttendanceRecord();
                     record.Serialnum = int.Parse(dataSet.Tables[0].Rows[i][0].ToString());
                     record.Classname = dataSet.Tables[0].Rows[i][2].ToString();
                     record.Studentname = dataSet.Tables[0].Rows[i][3].ToString();

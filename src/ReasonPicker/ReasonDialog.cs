@@ -3,7 +3,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using jx;
-using DataAccess2;
+using DataAccess;
 using Bootstrap;
 using System.Collections;
 using DevComponents.DotNetBar;

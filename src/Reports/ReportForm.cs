@@ -133,11 +133,11 @@ namespace Reports
             // The records are copied into a SortableBindingList because dgvResult.Sort on a bound
             // grid needs a source that supports sorting. A plain ArrayList source would make the
             // header-click sort throw.
-            SortableBinding.SortableBindingList<Attendance2.AttendanceRecord> item = new SortableBinding.SortableBindingList<Attendance2.AttendanceRecord>();
+            SortableBinding.SortableBindingList<Attendance.AttendanceRecord> item = new SortableBinding.SortableBindingList<Attendance.AttendanceRecord>();
             System.Collections.ArrayList outputItem = Attendance.ClassData.QueryRecords(time1, time2, type, year);
             // Every element must be an AttendanceRecord. Any other type throws
             // InvalidCastException.
-            foreach (Attendance2.AttendanceRecord s in outputItem)
+            foreach (Attendance.AttendanceRecord s in outputItem)
             {
                 item.Add(s);
             }

@@ -2,7 +2,7 @@ using System;
 using System.ComponentModel;
 using System.IO;
 using System.Windows.Forms;
-using Attendance2;
+using Attendance;
 using ClosedXML.Excel;
 using ExcelReporting;
 using Reports;

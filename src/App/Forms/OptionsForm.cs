@@ -8,7 +8,7 @@ using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using Attendance;
-using DataAccess2;
+using DataAccess;
 using StudentPicker;
 using jx;
 

@@ -4,7 +4,7 @@ using System.Data;
 
 
 
-namespace DataAccess2
+namespace DataAccess
 {
     class RecordRepository
     {

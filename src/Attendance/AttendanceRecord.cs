@@ -1,7 +1,7 @@
 using System;
 
 
-namespace Attendance2
+namespace Attendance
 {
     class AttendanceRecord
     {
