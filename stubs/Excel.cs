@@ -39,6 +39,10 @@ namespace Microsoft.Office.Interop.Excel
 
     public enum XlPattern { Solid = 1 }
 
+    public enum XlHAlign { xlHAlignCenter = -4108 }
+
+    public enum XlVAlign { xlVAlignCenter = -4108 }
+
     public enum XlUnderline { }
 
     public enum XlSaveAsAccessMode { xlExclusive = 3 }
@@ -393,7 +397,7 @@ namespace Microsoft.Office.Interop.Excel
             {
                 switch (Convert.ToInt32(value))
                 {
-                    case -4108: Cells.Style.Alignment.Horizontal = XLAlignmentHorizontalValues.Center; break;
+                    case (int)XlHAlign.xlHAlignCenter: Cells.Style.Alignment.Horizontal = XLAlignmentHorizontalValues.Center; break;
                     case -4131: Cells.Style.Alignment.Horizontal = XLAlignmentHorizontalValues.Left; break;
                     case -4152: Cells.Style.Alignment.Horizontal = XLAlignmentHorizontalValues.Right; break;
                     default: Cells.Style.Alignment.Horizontal = XLAlignmentHorizontalValues.General; break;
@@ -407,7 +411,7 @@ namespace Microsoft.Office.Interop.Excel
             {
                 switch (Convert.ToInt32(value))
                 {
-                    case -4108: Cells.Style.Alignment.Vertical = XLAlignmentVerticalValues.Center; break;
+                    case (int)XlVAlign.xlVAlignCenter: Cells.Style.Alignment.Vertical = XLAlignmentVerticalValues.Center; break;
                     case -4160: Cells.Style.Alignment.Vertical = XLAlignmentVerticalValues.Top; break;
                     default: Cells.Style.Alignment.Vertical = XLAlignmentVerticalValues.Bottom; break;
                 }

@@ -1,8 +1,6 @@
 using System;
 using System.Data;
 using Microsoft.Office.Interop.Excel;
-using M;
-using k;
 
 namespace ExcelReporting
 {
@@ -151,7 +149,7 @@ namespace ExcelReporting
             range.MergeCells = true;
         }
 
-        public void SetAlignment(int startRow, int startColumn, int endRow, int endColumn, SheetBorderStyle horizontal, SheetAlignment vertical)
+        public void SetAlignment(int startRow, int startColumn, int endRow, int endColumn, XlHAlign horizontal, XlVAlign vertical)
         {
             Range range = this.excelApp.get_Range(this.excelApp.Cells[startRow, startColumn], this.excelApp.Cells[endRow, endColumn]);
             range.HorizontalAlignment = horizontal;

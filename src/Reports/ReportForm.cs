@@ -281,7 +281,7 @@ namespace Reports
                     //设置标题                 sheet   x   y
                     excel.WriteCell(jx.StringTable.gt(6058), 1, 1);     //设置单元格文本
                     excel.MergeCells(1, 1, 1, 4);                //合并单元格
-                    excel.SetAlignment(1, 1, 1, 1, M.SheetBorderStyle.Center, k.SheetAlignment.Center);//指定单元格对齐方式
+                    excel.SetAlignment(1, 1, 1, 1, Microsoft.Office.Interop.Excel.XlHAlign.xlHAlignCenter, Microsoft.Office.Interop.Excel.XlVAlign.xlVAlignCenter);//指定单元格对齐方式
                     //设置条件行
                     excel.WriteCell(jx.StringTable.gt(6074), 2, 1);
                     excel.WriteCell(ddlType.Text, 2, 2);
@@ -292,7 +292,7 @@ namespace Reports
                     excel.WriteCell(jx.StringTable.gt(6112), 4, 1);
                     //设置列标签
                     excel.MergeCells(4, 1, 4, 4);
-                    excel.SetAlignment(4, 1, 4, 1, M.SheetBorderStyle.Center, k.SheetAlignment.Center);//指定单元格对齐方式
+                    excel.SetAlignment(4, 1, 4, 1, Microsoft.Office.Interop.Excel.XlHAlign.xlHAlignCenter, Microsoft.Office.Interop.Excel.XlVAlign.xlVAlignCenter);//指定单元格对齐方式
                 }
             }
 
