@@ -4,7 +4,6 @@ using System.Data;
 using System.Windows.Forms;
 using System.Collections;
 using Entries;
-using S;
 namespace DataAccess
 {
     class Database
@@ -156,13 +155,13 @@ namespace DataAccess
 
                 foreach (Entry d in data)
                 {
-                  switch (d.Info)
+                  switch (d.Kind)
                     {
                          case ParameterKind.String :
-                            tempcmd.Parameters.AddWithValue(d.Title, d.Data.ToString());
+                            tempcmd.Parameters.AddWithValue(d.Name, d.Data.ToString());
                             break;
                         case ParameterKind.Binary:
-                          tempcmd.Parameters.AddWithValue(d.Title, (byte[])d.Data);
+                          tempcmd.Parameters.AddWithValue(d.Name, (byte[])d.Data);
                             break;
                 
                     }

@@ -1,5 +1,3 @@
-using S;
-
 namespace Entries
 {
     /// <summary>
@@ -8,8 +6,8 @@ namespace Entries
     /// </summary>
     class Entry
     {
-        public string Title;
-        public ParameterKind Info;
+        public string Name;
+        public ParameterKind Kind;
         public object Data;
     }
 }

@@ -1,4 +1,4 @@
-namespace S
+namespace Entries
 {
     /// <summary>
     /// How Database.InsertWithParameters passes an Entry's data.
