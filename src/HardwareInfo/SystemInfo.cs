@@ -50,7 +50,7 @@ namespace HardwareInfo
         /// name makes Hashtable.Add throw, so the first value stored is the one kept, across
         /// instances.
         /// </summary>
-        internal static Hashtable GetClassProperties(t.H item) 
+        internal static Hashtable GetClassProperties(WmiClass item) 
         { 
             Hashtable ht = new Hashtable();
             ManagementClass wmi = new ManagementClass(item.ToString());

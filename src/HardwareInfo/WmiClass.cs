@@ -1,9 +1,9 @@
-namespace t
+namespace HardwareInfo
 {
     /// <summary>
     /// The WMI classes that SystemInfo.GetClassProperties reads; each name is the class name.
     /// </summary>
-    enum H
+    enum WmiClass
     {
         Win32_Processor,
         Win32_BaseBoard,
