@@ -29,15 +29,14 @@ namespace StudentPicker
         private const int WM_NCLBUTTONDOWN = 0xA1;
         private const int HTCAPTION = 2;
         /// <summary>
-        /// Despite the trailing comments, classname ends up holding the photo folder and picpath
-        /// holds the class name; for "C:\x\1班.txt", classname is "C:\x\1班\" and picpath is "1班".
+        /// For "C:\x\1班.txt", classname is "1班" and picpath is "C:\x\1班\".
         /// </summary>
         private string filepath;//名单文件路径
-        private string picpath;//班级名称
-        private string classname;//照片所在目录
+        private string classname;//班级名称
+        private string picpath;//照片所在目录
         private string result;
         private SpVoice voice = new SpVoice();//扬声器对象
-        private SpeechVoiceSpeakFlags SVSFlagsAsync = SpeechVoiceSpeakFlags.SVSFIsXML | SpeechVoiceSpeakFlags.SVSFlagsAsync;
+        private SpeechVoiceSpeakFlags speakFlags = SpeechVoiceSpeakFlags.SVSFIsXML | SpeechVoiceSpeakFlags.SVSFlagsAsync;
         private string lastname;//for the flashTimer
         private int time;
 
@@ -68,9 +67,9 @@ namespace StudentPicker
                 filepath = op.FileName;
                 if (filepath.Length > 0)
                 {
-                    classname = filepath.Substring(0, filepath.LastIndexOf("."));//提取扩展名前的字符
-                    picpath = classname.Substring(classname.LastIndexOf("\\") + 1);//提取班级名称
-                    classname += "\\";
+                    picpath = filepath.Substring(0, filepath.LastIndexOf("."));//提取扩展名前的字符
+                    classname = picpath.Substring(picpath.LastIndexOf("\\") + 1);//提取班级名称
+                    picpath += "\\";
                 }
                 //读入数据
                 StreamReader sr = new StreamReader(op.FileName, Encoding.GetEncoding("GB2312"));
@@ -150,9 +149,9 @@ namespace StudentPicker
                 _result.Text = result;
 
                 // Photos are looked up as "<name>.jpg" in a folder named after the list file.
-                if (File.Exists(classname + result + ".jpg"))
+                if (File.Exists(picpath + result + ".jpg"))
                 {
-                    _photo.ImageLocation = classname + result + ".jpg";
+                    _photo.ImageLocation = picpath + result + ".jpg";
                 }
                 else
                 {
@@ -168,7 +167,7 @@ namespace StudentPicker
             if (!LicenseManager.GetRegistrationStatus()) return;
             // SVSFIsXML makes the name be parsed as speech markup, and SVSFlagsAsync returns
             // before speaking ends.
-            voice.Speak(result, SVSFlagsAsync);
+            voice.Speak(result, speakFlags);
         }
 
         private void stopQuestion_Click(object sender, EventArgs e)//结束点名提问
@@ -244,10 +243,10 @@ namespace StudentPicker
                 MessageBox.Show(Messages.ReportNeedsRegistration);
                 return;
             }
-            ReportForm d = ReportForm.GetInstance();
-            d.BringToFront();
-                d.WindowState = FormWindowState.Normal;
-            d.Show();
+            ReportForm report = ReportForm.GetInstance();
+            report.BringToFront();
+                report.WindowState = FormWindowState.Normal;
+            report.Show();
 
         }
 
@@ -265,7 +264,7 @@ namespace StudentPicker
             string reason = b.Tag.ToString();
             if (reason != "r")
             {
-                ClassData.LogEvent(picpath, result, reason);
+                ClassData.LogEvent(classname, result, reason);
 
             }
             else
@@ -275,7 +274,7 @@ namespace StudentPicker
                 if (frm.OK)
                 {
                     reason = "搞捣乱 " + frm.Reason;
-                    ClassData.LogEvent(picpath, result, reason);
+                    ClassData.LogEvent(classname, result, reason);
 
                 }
                 else return;

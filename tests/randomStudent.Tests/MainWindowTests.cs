@@ -42,7 +42,7 @@ namespace randomStudent.Tests
             using (StudentPickerForm form = new StudentPickerForm())
             {
                 // As the 点名册 button leaves it for the list file <folder>.txt.
-                Private.SetField(form, "classname", folder + "\\");
+                Private.SetField(form, "picpath", folder + "\\");
                 ListBox list = (ListBox)form.Controls["_list"];
                 PictureBox photoBox = (PictureBox)form.Controls["pictureBox1"];
                 list.Items.AddRange(new object[] { "张三", "李四" });
