@@ -83,10 +83,10 @@ namespace DataAccess
         /// </returns>
         public static DataSet FillDataSet(string selectString, string dataTableName)
         {
-            OleDbDataAdapter d = new OleDbDataAdapter(selectString, connection);
-            DataSet u = new DataSet();
-            d.Fill(u, dataTableName);
-            return u;
+            OleDbDataAdapter adapter = new OleDbDataAdapter(selectString, connection);
+            DataSet dataSet = new DataSet();
+            adapter.Fill(dataSet, dataTableName);
+            return dataSet;
         }
 
         /// <summary>

@@ -14,7 +14,7 @@ namespace Reports
     public class ReportForm : Form
     {
         // 单一实例，提高资源利用率
-        static private ReportForm s;
+        static private ReportForm instance;
         /// <summary>
         /// 记录导出文件类型（根据文件后缀判别导出xml还是excel）
         /// </summary>
@@ -87,11 +87,11 @@ namespace Reports
         {
             // A disposed form cannot be shown again, so a new instance is built only after the
             // cached one is closed. Otherwise every caller gets the same window.
-            if (s == null || s.IsDisposed)
+            if (instance == null || instance.IsDisposed)
             {
-                s = new ReportForm();
+                instance = new ReportForm();
             }
-            return s;
+            return instance;
         }
         #endregion
 
@@ -137,9 +137,9 @@ namespace Reports
             System.Collections.ArrayList outputItem = Attendance.ClassData.QueryRecords(time1, time2, type, year);
             // Every element must be an AttendanceRecord. Any other type throws
             // InvalidCastException.
-            foreach (Attendance.AttendanceRecord s in outputItem)
+            foreach (Attendance.AttendanceRecord record in outputItem)
             {
-                item.Add(s);
+                item.Add(record);
             }
             this.dgvResult.DataSource = item;
             // Headers are renamed only when the bound type yields exactly five columns. Column 0
@@ -360,16 +360,16 @@ namespace Reports
         /// <summary>
         /// 窗体资源回收
         /// </summary>
-        protected override void Dispose(bool flag)
+        protected override void Dispose(bool disposing)
         {
-            if (flag && (components != null))
+            if (disposing && (components != null))
             {
                 components.Dispose();
             }
             // An export that did not reach its last row still holds its file or workbook.
-            if (flag && sw != null) sw.Close();
-            if (flag && excel != null) excel.CloseWorkbookSaving(false);
-            base.Dispose(flag);
+            if (disposing && sw != null) sw.Close();
+            if (disposing && excel != null) excel.CloseWorkbookSaving(false);
+            base.Dispose(disposing);
         }
         #endregion
 

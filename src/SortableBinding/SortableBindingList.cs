@@ -14,7 +14,7 @@ namespace SortableBinding
         /// <summary>
         /// True only after a sort has actually run. IsSortedCore reports this flag.
         /// </summary>
-        private bool MList;                      //是否已经进行排序
+        private bool isSorted;                   //是否已经进行排序
         private PropertyDescriptor property;    //进行排序的属性
         private ListSortDirection direction;   //按照什么方向进行排序
 
@@ -30,7 +30,7 @@ namespace SortableBinding
         /// <summary>
         /// 获取一个值，该值指示列表是否已经排序
         /// </summary>
-        protected override bool IsSortedCore { get { return MList; } }
+        protected override bool IsSortedCore { get { return isSorted; } }
         #endregion
         #region 获取是否支持排序  
         /// <summary>
@@ -72,11 +72,11 @@ namespace SortableBinding
             {
                 PropertyComparer<T> pc = new PropertyComparer<T>(property, direction);//初始化用于比较的对象
                 (unsortedItems).Sort(pc);	//按照属性进行排序
-                MList = true;     //通知列表已经排序
+                isSorted = true;  //通知列表已经排序
             }
             else
             {
-                MList = false;    //不需要排序，通知列表不排序
+                isSorted = false; //不需要排序，通知列表不排序
             }
             // The property and direction are recorded even when no sort took place.
             this.property = property;
@@ -91,7 +91,7 @@ namespace SortableBinding
         {
             // Only the flag is cleared. The items keep their sorted order, because the earlier
             // order is not stored.
-            MList = false;
+            isSorted = false;
             //重置绑定为默认情况下的数据
             this.OnListChanged(new ListChangedEventArgs(ListChangedType.Reset, -1));
         }
