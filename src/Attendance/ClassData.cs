@@ -50,10 +50,7 @@ namespace Attendance {
             // 10:30:00 matches records up to 10:30:59.
             endTime = endTime.AddSeconds(59.0);
             text += jx.StringTable.gt(14300);
-            num = 0;
-            var text2 = text;
-            text =
-                text2 +
+            text +=
                 jx.StringTable.gt(14318) + startTime.ToString(jx.StringTable.gt(14352)) +
                 jx.StringTable.gt(14394) + endTime.ToString(jx.StringTable.gt(14436)) +
                 jx.StringTable.gt(14478);
