@@ -47,8 +47,6 @@ namespace Microsoft.Office.Interop.Excel
 
     public enum XlSaveAsAccessMode { xlExclusive = 3 }
 
-    public enum XlRgbColor { }
-
     public class _Application
     {
         private readonly Workbooks workbooks = new Workbooks();
@@ -91,11 +89,7 @@ namespace Microsoft.Office.Interop.Excel
         }
     }
 
-    public class Application : _Application
-    {
-    }
-
-    public class ApplicationClass : Application
+    public class ApplicationClass : _Application
     {
     }
 
@@ -142,11 +136,7 @@ namespace Microsoft.Office.Interop.Excel
         }
     }
 
-    public class _Workbook
-    {
-    }
-
-    public class Workbook : _Workbook
+    public class Workbook
     {
         private readonly Workbooks owner;
         internal readonly XLWorkbook Book;
@@ -235,11 +225,7 @@ namespace Microsoft.Office.Interop.Excel
         }
     }
 
-    public class _Worksheet
-    {
-    }
-
-    public class Worksheet : _Worksheet
+    public class Worksheet
     {
         private readonly Workbook workbook;
         private readonly IXLWorksheet sheet;

@@ -6,15 +6,6 @@ using jx;
 using DataAccess;
 using Bootstrap;
 using System.Collections;
-using DevComponents.DotNetBar;
-using Microsoft.Office.Core;
-using ExcelCApp = Microsoft.Office.Interop.Excel.Application;
-using ExcelCSheet = Microsoft.Office.Interop.Excel._Worksheet;
-using ExcelCBook = Microsoft.Office.Interop.Excel._Workbook;
-using ExcelCRange = Microsoft.Office.Interop.Excel.Range;
-using ExcelColor = Microsoft.Office.Interop.Excel.XlRgbColor;
-using System.Management;
-using System.Web;
 
 namespace ReasonPicker
 {
